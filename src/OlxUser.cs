@@ -1,0 +1,11 @@
+namespace Obsalin
+{
+    public class OlxUser
+    {
+        public OlxUserData data { get; set; }
+
+        public OlxUser()
+        {
+        }
+    }
+}
